@@ -114,6 +114,7 @@ namespace Foritter
                     break;
             }
 
+            this.userIdBox.Text = Properties.Settings.Default.TwitterID;
             atoken = Properties.Settings.Default.OAuthToken;
             atokens = Properties.Settings.Default.OAuthTokenSecret;
 

@@ -112,6 +112,8 @@ namespace Foritter
 			this.Visible = this.Visible;
 
 			string msg = string.Empty;
+			Twitter.mainForm = this;
+			CustomMessageDialog.mainForm = this;
 			ob.Token = Properties.Settings.Default.OAuthToken;
 			ob.TokenSecret = Properties.Settings.Default.OAuthTokenSecret;
 			IconUtil.Init(this, notifyIcon1);

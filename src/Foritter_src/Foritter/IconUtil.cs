@@ -1,0 +1,58 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Foritter
+{
+	/// <summary>
+	/// タスクトレイのアイコンに文字数を描く
+	/// </summary>
+	public class IconUtil
+	{
+		private static Form owner;
+		private static NotifyIcon notifyIcon;
+		//数字を描く前のアイコン
+		private static Icon plainIcon;
+		//最後に描いた数字
+		private static int lastNumber;
+
+		public static void Init(Form form, NotifyIcon icon)
+		{
+			owner = form;
+			notifyIcon = icon;
+			plainIcon = icon.Icon;
+		}
+
+		/// <summary>
+		/// もとのアイコンに数字を描いてトレイに表示する
+		/// </summary>
+		public static void DrawNumberOnIcon(int number)
+		{
+			lastNumber = number;
+			using (Bitmap bitmap = plainIcon.ToBitmap())
+			using (Graphics g = Graphics.FromImage(bitmap))
+			using (Font font = new Font(owner.Font.FontFamily, bitmap.Height / 2f, FontStyle.Bold, GraphicsUnit.Pixel))
+			using (StringFormat format = new StringFormat())
+			{
+				format.Alignment = StringAlignment.Center;
+				format.LineAlignment = StringAlignment.Center;
+				g.DrawString(number.ToString(), font, Brushes.Black, new RectangleF(0, 0, bitmap.Width, bitmap.Height), format);
+				notifyIcon.Icon = Icon.FromHandle(bitmap.GetHicon());
+			}
+		}
+
+		/// <summary>
+		/// 設定に合わせてアイコンを描き直す
+		/// </summary>
+		public static void RedrawIcon()
+		{
+			if (Properties.Settings.Default.ShowCountOnNotifyIcon)
+			{
+				DrawNumberOnIcon(lastNumber);
+			}
+			else
+			{
+				notifyIcon.Icon = plainIcon;
+			}
+		}
+	}
+}
