@@ -99,7 +99,6 @@ namespace TwitterStub
 							answer = "unknown token";
 							break;
 						}
-						Console.WriteLine("PIN " + answer + " for request token " + token);
 						answer = "<html><body><p>Foritter を許可しました。PIN: <code id=\"pin\">" + answer + "</code></p></body></html>";
 						break;
 					case "POST /oauth/request_token":
@@ -111,6 +110,7 @@ namespace TwitterStub
 						}
 						answer = Issue(requestTokens, out token) + "&oauth_callback_confirmed=true";
 						pins[token] = random.Next(1000000, 10000000).ToString();
+						Console.WriteLine("PIN " + pins[token] + ", authorize page " + request.Url.GetLeftPart(UriPartial.Authority) + "/oauth/authorize?oauth_token=" + token);
 						break;
 					case "POST /oauth/access_token":
 						if (!requestTokens.TryGetValue(token, out secret) || !Verify(request, p, secret) || p["oauth_verifier"] != pins[token])

@@ -121,7 +121,14 @@ public abstract class FormTest : IDisposable
 			if (form != null)
 			{
 				timer.Dispose();
-				act(form);
+				try
+				{
+					act(form);
+				}
+				finally
+				{
+					form.Close(); //a failed check must not leave the dialog to the next test
+				}
 			}
 		};
 		timer.Start();

@@ -30,8 +30,8 @@ namespace Foritter
 			lastNumber = number;
 			using (Bitmap bitmap = plainIcon.ToBitmap())
 			using (Graphics g = Graphics.FromImage(bitmap))
-			using (Font font = new Font(owner.Font.FontFamily, bitmap.Height / 2f, FontStyle.Bold, GraphicsUnit.Pixel))
-			using (StringFormat format = new StringFormat())
+			using (Font font = new Font(owner.Font.FontFamily, bitmap.Height / 2f, GraphicsUnit.Pixel))
+			using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap))
 			{
 				format.Alignment = StringAlignment.Center;
 				format.LineAlignment = StringAlignment.Center;
