@@ -91,12 +91,12 @@ public abstract class FormTest : IDisposable
 
 	protected static void Call(object owner, string method, params object[] args)
 	{
-		Type type = owner.GetType();
-		while (type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly) == null)
+		MethodInfo found = null;
+		for (Type type = owner.GetType(); found == null; type = type.BaseType)
 		{
-			type = type.BaseType;
+			found = type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
 		}
-		type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).Invoke(owner, args);
+		found.Invoke(owner, args);
 	}
 
 	protected IMEText Box { get { return Get<IMEText>(Main, "TweetBox"); } }

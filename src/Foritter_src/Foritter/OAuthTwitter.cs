@@ -74,17 +74,12 @@ namespace Foritter
 			}
 			oauth.Add("oauth_signature", Sign(url, signed));
 
-			List<string> header = new List<string>();
-			foreach (KeyValuePair<string, string> p in oauth)
-			{
-				header.Add(Encode(p.Key) + "=\"" + Encode(p.Value) + "\"");
-			}
 			byte[] body = Encoding.ASCII.GetBytes(inHeader ? string.Empty : Encode(name) + "=" + Encode(value));
 
 			HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
 			request.Method = "POST";
 			request.Proxy = Util.Proxy;
-			request.Headers[HttpRequestHeader.Authorization] = "OAuth " + string.Join(", ", header.ToArray());
+			request.Headers[HttpRequestHeader.Authorization] = "OAuth " + Join(oauth, "{0}=\"{1}\"", ", ");
 			request.ContentType = "application/x-www-form-urlencoded";
 			request.ContentLength = body.Length;
 			using (Stream stream = request.GetRequestStream())
@@ -103,17 +98,25 @@ namespace Foritter
 		/// </summary>
 		private string Sign(string url, SortedDictionary<string, string> parameters)
 		{
-			List<string> pairs = new List<string>();
-			foreach (KeyValuePair<string, string> p in parameters)
-			{
-				pairs.Add(Encode(p.Key) + "=" + Encode(p.Value));
-			}
-			string baseString = "POST&" + Encode(url) + "&" + Encode(string.Join("&", pairs.ToArray()));
+			string baseString = "POST&" + Encode(url) + "&" + Encode(Join(parameters, "{0}={1}", "&"));
 			string key = Encode(Properties.Settings.Default.ConsumerSecret) + "&" + Encode(TokenSecret);
 			using (HMACSHA1 hmac = new HMACSHA1(Encoding.ASCII.GetBytes(key)))
 			{
 				return Convert.ToBase64String(hmac.ComputeHash(Encoding.ASCII.GetBytes(baseString)));
 			}
+		}
+
+		/// <summary>
+		/// 名前と値をエンコードして format で書き、separator でつなぐ
+		/// </summary>
+		private static string Join(SortedDictionary<string, string> parameters, string format, string separator)
+		{
+			List<string> pairs = new List<string>();
+			foreach (KeyValuePair<string, string> p in parameters)
+			{
+				pairs.Add(string.Format(format, Encode(p.Key), Encode(p.Value)));
+			}
+			return string.Join(separator, pairs.ToArray());
 		}
 
 		/// <summary>
