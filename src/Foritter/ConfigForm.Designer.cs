@@ -614,6 +614,7 @@ namespace Foritter
             this.MaximizeBox = false;
             this.Name = "ConfigForm";
             this.Text = "設定";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConfigForm_FormClosing);
             this.positionBox.ResumeLayout(false);
             this.positionBox.PerformLayout();
             this.tabControl1.ResumeLayout(false);

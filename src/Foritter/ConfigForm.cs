@@ -234,6 +234,15 @@ namespace Foritter
             this.Close();
         }
 
+        //保存せずに閉じたときは、PIN取得で消したトークンを戻す
+        private void ConfigForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (DialogResult != DialogResult.OK) {
+                mainForm.ob.Token = atoken;
+                mainForm.ob.TokenSecret = atokens;
+            }
+        }
+
         private void position_CheckedChanged(object sender, EventArgs e)
         {
             SelectPosition((CheckBox)sender);

@@ -2,9 +2,12 @@
  * Stand-in for the Windows calls Foritter makes through DllImport (user32.dll, gdi32.dll),
  * so that it runs under Mono on Linux. There is no window manager behind these: each
  * answers what lets the program go on (success, a non-null region, no foreground window).
+ * DestroyIcon frees the icon for real: under Mono, Bitmap.GetHicon's handle is a GDI+ image.
  * Loaded through MONO_CONFIG by stubs/win32/run.
  */
 #include <stdint.h>
+
+int GdipDisposeImage(void *image);
 
 static int region;
 
@@ -15,3 +18,4 @@ int SetWindowRgn(void *hwnd, void *rgn, int redraw) { return 1; }
 void *GetForegroundWindow(void) { return 0; }
 int GetWindowThreadProcessId(void *hwnd, void *process_id) { return 0; }
 int AttachThreadInput(int attach, int attach_to, int do_attach) { return 1; }
+int DestroyIcon(void *icon) { return GdipDisposeImage(icon) == 0; }

@@ -79,5 +79,11 @@ public class ConfigFormTests : FormTest
 		Box.AppendText("サインインしました");
 		Key(Keys.Control | Keys.Enter);
 		Assert.Equal("サインインしました", Server.Statuses[Server.Statuses.Count - 1]);
+
+		//a new PIN asked for, then the dialog closed without 保存: the account still posts
+		Configure(form => Call(Get<LinkLabel>(form, "pinLink"), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null)));
+		Box.Text = "閉じても使える";
+		Key(Keys.Control | Keys.Enter);
+		Assert.Equal("閉じても使える", Server.Statuses[Server.Statuses.Count - 1]);
 	}
 }

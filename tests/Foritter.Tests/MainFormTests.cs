@@ -96,6 +96,12 @@ public class MainFormTests : FormTest
 		Assert.Equal("隠す", Menu("Hide").Text);
 		Assert.Equal(new Point(screen.Width - Main.Width, screen.Height - Main.Height), Main.Location);
 
+		Menu("Hide").PerformClick();
+		S.PositionType = "LD";
+		HotKey();
+		Box.AppendText("a"); //the box stays where it was shown this time
+		Assert.Equal(new Point(0, screen.Height - Main.Height), Main.Location);
+
 		Main.Close();
 		Assert.False(Main.Visible);
 		Assert.False(Main.IsDisposed);
@@ -141,6 +147,13 @@ public class MainFormTests : FormTest
 		Assert.Equal(new[] { 1, 70, 80 }, new[] { S.PageMode, S.PosX, S.PosY });
 		MainForm next = NewMain();
 		Assert.Equal(Mode.REPLY, next.PageMode);
+
+		next.Location = new Point(90, 60);
+		FormClosingEventArgs shutdown = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
+		Call(next, "OnFormClosing", shutdown);
+		S.Reload();
+		Assert.False(shutdown.Cancel);
+		Assert.Equal(new[] { 90, 60 }, new[] { S.PosX, S.PosY });
 	}
 
 	[Fact]

@@ -1,3 +1,5 @@
+using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Net;
@@ -115,12 +117,32 @@ public class PostTests : FormTest
 		Assert.NotSame(plain, Tray.Icon);
 		Assert.NotEqual(Pixels(plain), Pixels(Tray.Icon));
 
+		//each redraw frees the icon it replaces: memory stays flat over thousands of them
+		long before = 0, after = 0;
+		for (int i = 1; i <= 20000; i++)
+		{
+			IconUtil.RedrawIcon();
+			if (i % 1000 == 0)
+			{
+				after = WorkingSet(); //collected often, so that only icons never freed add up
+				before = i == 2000 ? after : before;
+			}
+		}
+		Assert.InRange(after - before, long.MinValue, 5 << 20);
+
 		Configure(form =>
 		{
 			Get<CheckBox>(form, "chkShowCount").Checked = false;
 			Click(form, "saveButton");
 		});
 		Assert.Same(plain, Tray.Icon);
+	}
+
+	static long WorkingSet()
+	{
+		GC.Collect();
+		GC.WaitForPendingFinalizers();
+		return Process.GetCurrentProcess().WorkingSet64;
 	}
 
 	static string Pixels(Icon icon)

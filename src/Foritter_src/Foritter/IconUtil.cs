@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace Foritter
@@ -8,6 +10,9 @@ namespace Foritter
 	/// </summary>
 	public class IconUtil
 	{
+		[DllImport("user32.dll")]
+		private static extern bool DestroyIcon(IntPtr hIcon);
+
 		private static Form owner;
 		private static NotifyIcon notifyIcon;
 		//数字を描く前のアイコン
@@ -36,7 +41,7 @@ namespace Foritter
 				format.Alignment = StringAlignment.Center;
 				format.LineAlignment = StringAlignment.Center;
 				g.DrawString(number.ToString(), font, Brushes.Black, new RectangleF(0, 0, bitmap.Width, bitmap.Height), format);
-				notifyIcon.Icon = Icon.FromHandle(bitmap.GetHicon());
+				SetIcon(Icon.FromHandle(bitmap.GetHicon()));
 			}
 		}
 
@@ -51,7 +56,21 @@ namespace Foritter
 			}
 			else
 			{
-				notifyIcon.Icon = plainIcon;
+				SetIcon(plainIcon);
+			}
+		}
+
+		/// <summary>
+		/// トレイのアイコンを替え、前に描いたアイコンを破棄する
+		/// </summary>
+		private static void SetIcon(Icon icon)
+		{
+			Icon old = notifyIcon.Icon;
+			notifyIcon.Icon = icon;
+			if (old != plainIcon)
+			{
+				DestroyIcon(old.Handle);
+				old.Dispose();
 			}
 		}
 	}

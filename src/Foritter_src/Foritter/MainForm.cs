@@ -158,7 +158,16 @@ namespace Foritter
 		{
 			if (!exiting)
 			{
-				CancelExit(e, false);
+				//Windowsの終了時は止めずに、終了と同じく設定を保存する
+				if (e.CloseReason == CloseReason.WindowsShutDown)
+				{
+					string msg = string.Empty;
+					CloseApplication(out msg);
+				}
+				else
+				{
+					CancelExit(e, false);
+				}
 			}
 		}
 
@@ -572,10 +581,7 @@ namespace Foritter
 				}
 				this.Location = new Point(l, t);
 				ShowActive();
-				if (lastPoint == Point.Empty)
-				{
-					lastPoint = new Point(Left, Top);
-				}
+				lastPoint = new Point(Left, Top);
 			}
 			else
 			{
